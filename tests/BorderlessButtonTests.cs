@@ -28,7 +28,7 @@ namespace BorderlessButton
             }
         }
 
-        // Captions are antialiased: pixels are told apart by channel.
+        // Captions are antialiased: match by channel.
         static int Count(Bitmap bitmap, Func<Color, bool> match)
         {
             return Enumerable.Range(0, 3000).Count(i => match(bitmap.GetPixel(i % 100, i / 100)));
